@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ResourceSprite : MonoBehaviour {
+
+	public static ResourceSprite Instance;
+
+	private void Awake()
+	{
+		Instance = this;
+	}
+}

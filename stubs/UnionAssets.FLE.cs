@@ -8,12 +8,10 @@ namespace UnionAssets.FLE
 {
 	public class CEvent
 	{
-		public string name;
 		public object data;
 
-		public CEvent(string name, object data)
+		public CEvent(object data)
 		{
-			this.name = name;
 			this.data = data;
 		}
 	}
@@ -45,7 +43,7 @@ namespace UnionAssets.FLE
 			{
 				return;
 			}
-			CEvent e = new CEvent(eventName, data);
+			CEvent e = new CEvent(data);
 			foreach (Action<CEvent> handler in listeners[eventName].ToArray())
 			{
 				handler(e);

@@ -49,10 +49,6 @@ namespace UnityEngine
 		private Transform _transform;
 		internal List<Component> components = new List<Component>();
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name) : this(name, true)
 		{
 		}

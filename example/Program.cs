@@ -79,10 +79,10 @@ public class Program {
 		} else if (words.Length == 1 && story != null && command == "all")
 		{
 			story.PlayAll();
-		} else if (words.Length == 1 && story != null && command == "skip")
+		} else if (words.Length == 1 && story != null && command == "skip" && story.transform.FindChild("UI/Skip").gameObject.activeSelf)
 		{
 			story.ProStoryTutorialSkip();
-		} else if (words.Length == 1 && story != null && command == "share")
+		} else if (words.Length == 1 && story != null && command == "share" && story.transform.FindChild("UI/ShareBack").gameObject.activeSelf)
 		{
 			story.EpiLastNext();
 		} else

@@ -42,13 +42,13 @@ public class GameBillingManager : MonoBehaviour {
         AndroidInAppPurchaseManager.instance.purchase( SKU );
         processing = true; // 二重処理防止
         MainManager.Instance.ShopCover( true );
-        string uri = "http://billing.example/shop/shop.cgi?sku=" + SKU + "?a=purchase";
+        string uri = "http://billing.example/shop/shop.cgi?sku=" + SKU + "&a=purchase";
         www = new WWW( uri );
     }
 
     public static void consume( string SKU ){
         AndroidInAppPurchaseManager.instance.consume( SKU );
-        string uri = "http://billing.example/shop/shop.cgi?sku=" + SKU + "?a=consume";
+        string uri = "http://billing.example/shop/shop.cgi?sku=" + SKU + "&a=consume";
         www = new WWW( uri );
     }
     public static bool isInited {
@@ -120,11 +120,11 @@ public class GameBillingManager : MonoBehaviour {
     private static void OnProductPurchased( CEvent e ){
         BillingResult result = e.data as BillingResult;
         if( result.isSuccess ){
-            string uri = "http://billing.example/shop/shop.cgi?sku=" + result.purchase.SKU + "?a=purchase_success";
+            string uri = "http://billing.example/shop/shop.cgi?sku=" + result.purchase.SKU + "&a=purchase_success";
             www = new WWW( uri );
             OnProcessingPurchasedProduct( result.purchase );
         } else {
-            string uri = "http://billing.example/shop/shop.cgi?sku=" + result.purchase.SKU + "?a=purchase_failed";
+            string uri = "http://billing.example/shop/shop.cgi?sku=" + result.purchase.SKU + "&a=purchase_failed";
             www = new WWW( uri );
             // アイテム購入済み
             if (result.purchase.SKU == BOOK && result.response == 7) {
@@ -141,11 +141,11 @@ public class GameBillingManager : MonoBehaviour {
     private static void OnProductConsumed( CEvent e ){
         BillingResult result = e.data as BillingResult;
         if( result.isSuccess ){
-            string uri = "http://billing.example/shop/shop.cgi?sku=" + result.purchase.SKU + "?a=consume_success";
+            string uri = "http://billing.example/shop/shop.cgi?sku=" + result.purchase.SKU + "&a=consume_success";
             www = new WWW( uri );
             OnProcessingConsumeProduct( result.purchase );
         } else {
-            string uri = "http://billing.example/shop/shop.cgi?sku=" + result.purchase.SKU + "?a=consume_failed";
+            string uri = "http://billing.example/shop/shop.cgi?sku=" + result.purchase.SKU + "&a=consume_failed";
             www = new WWW( uri );
             AndroidMessage.Create("Product Cousume Failed", result.response.ToString() + " " + result.message);
             processing = false;

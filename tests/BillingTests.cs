@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Specialized;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Web;
+using UnityEngine;
 using Xunit;
 
 public class BillingTests
@@ -11,6 +16,14 @@ public class BillingTests
 			Assert.Equal(SettingData.collectionBooksList[chapter].Length, mm.openBooks[chapter].Length);
 			Assert.DoesNotContain(false, mm.openBooks[chapter]);
 		}
+	}
+
+	// The last log request's sku and action, read as a query string is read.
+	private static string LogRequest()
+	{
+		WWW www = (WWW)typeof(GameBillingManager).GetField("www", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		NameValueCollection query = HttpUtility.ParseQueryString(new Uri(www.url).Query);
+		return query["sku"] + " " + query["a"];
 	}
 
 	// J7
@@ -44,10 +57,12 @@ public class BillingTests
 			scene.Run();
 			GameBillingManager.purchase(GameBillingManager.GOODS_02);
 			Assert.True(scene.mm.shopCover.activeSelf);
+			Assert.Equal("goods_02 purchase", LogRequest());
 			scene.Run();
 			GameBillingManager.purchase(GameBillingManager.GOODS_03);
 			scene.Run();
 			Assert.Equal(135000000, scene.mm.zeni);
+			Assert.Equal("goods_03 consume_success", LogRequest());
 			Assert.Contains("購入が完了しました: 35000000ゼニが追加されました", scene.output.ToString());
 			Assert.Contains("購入が完了しました: 100000000ゼニが追加されました", scene.output.ToString());
 			Assert.False(scene.mm.shopCover.activeSelf);
@@ -84,6 +99,7 @@ public class BillingTests
 			Assert.True(scene.mm.shopCover.activeSelf);
 			scene.Run();
 			Assert.Single(Regex.Matches(scene.output.ToString(), "Product Purchase Failed: 1 "));
+			Assert.Equal("goods_01 purchase_failed", LogRequest());
 			Assert.False(scene.mm.shopCover.activeSelf);
 			Assert.Equal(0, scene.mm.zeni);
 			GameBillingManager.purchase(GameBillingManager.BOOK);

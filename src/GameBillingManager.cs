@@ -17,8 +17,8 @@ public class GameBillingManager : MonoBehaviour {
     private static bool _isInited = false;
     private static WWW www;
     private static bool ListnersAdded = false;
-    private static Dictionary<string, int> qx = new Dictionary<string, int>{{GOODS_01,GOODS_01_ZENI},{GOODS_02,GOODS_02_ZENI},{GOODS_03,GOODS_03_ZENI}};
-    private static Dictionary<string, int> qy = new Dictionary<string, int>{{GOODS_01,1},{GOODS_02,2},{GOODS_03,3}};
+    private static Dictionary<string, int> goodsZeniList = new Dictionary<string, int>{{GOODS_01,GOODS_01_ZENI},{GOODS_02,GOODS_02_ZENI},{GOODS_03,GOODS_03_ZENI}};
+    private static Dictionary<string, int> goodsNumberList = new Dictionary<string, int>{{GOODS_01,1},{GOODS_02,2},{GOODS_03,3}};
 
     // Use this for initialization
     public static void init() {

@@ -651,7 +651,7 @@ public class Story : MonoBehaviour {
 									}
 
 									// シェアモードに合わしてTextの表示を切り替える
-									if (str == 4.ToString())
+									if (str == "4")
 									{
 										// 完
 										shareBack.transform.FindChild("Continue(Text)").GetComponent<Text>().text = "完";
@@ -940,7 +940,7 @@ public class Story : MonoBehaviour {
 		{
 			tutorial.transform.FindChild("Background(Image)").GetComponent<Image>().sprite = Resources.Load<Sprite>("Texture/tutorial");
 			pic.SetActive(false);	// イラストを非表示にする
-			skip.gameObject.SetActive(true);
+			skip.SetActive(true);
 			skip.transform.FindChild("Skip(Text)").gameObject.SetActive(true);
 			// This tween has no iTween.Stop before it, unlike the arrow helpers. OnDestroy stops
 			// it.

@@ -26,7 +26,6 @@ public class BillingTests
 		return query["sku"] + " " + query["a"];
 	}
 
-	// J7
 	[Fact]
 	public void InitConsumesOwnedGoodsAndOpensAnOwnedBook()
 	{
@@ -47,7 +46,6 @@ public class BillingTests
 		}
 	}
 
-	// J8
 	[Fact]
 	public void PaidZeniIsAddedAndTheCoverTakenOff()
 	{
@@ -69,7 +67,6 @@ public class BillingTests
 		}
 	}
 
-	// J9
 	[Fact]
 	public void PaidBookOpensEverythingAndCannotBeBoughtTwice()
 	{

@@ -4,7 +4,6 @@ using Xunit;
 
 public class SettingDataTests
 {
-	// J10: the rules that SettingData's comments state
 	[Fact]
 	public void TablesKeepTheRulesTheirCommentsState()
 	{

@@ -5,7 +5,6 @@ using Xunit;
 
 public class StoryTests
 {
-	// J1
 	[Fact]
 	public void NewGamePrologueShowsTheTutorialWithArrowsThenEnds()
 	{
@@ -39,7 +38,6 @@ public class StoryTests
 		}
 	}
 
-	// J2
 	[Fact]
 	public void LaterPrologueShowsTitlePictureAndSoundThenEnds()
 	{
@@ -68,7 +66,6 @@ public class StoryTests
 		}
 	}
 
-	// J3
 	[Fact]
 	public void LastEpilogueShowsClosingMessagesShareAndReviewThenNextRound()
 	{
@@ -99,7 +96,6 @@ public class StoryTests
 		}
 	}
 
-	// J4
 	[Fact]
 	public void ManualFromTheSettingsPlaysToTheCreditsThenEnds()
 	{
@@ -118,7 +114,6 @@ public class StoryTests
 		}
 	}
 
-	// J5
 	[Fact]
 	public void CollectionPrologueEndsWithInterstitialAndBanner()
 	{
@@ -134,7 +129,6 @@ public class StoryTests
 		}
 	}
 
-	// J6
 	[Fact]
 	public void PlayAllSkipAndPictureSwap()
 	{
